@@ -1,3 +1,4 @@
+using System;
 using Inventor;
 
 namespace InventorGenerator.Inv.Shapes
