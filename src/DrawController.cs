@@ -107,11 +107,11 @@ namespace InventorGenerator
                 wallsCreator.Create(floor);
             }
 
-            // This document is saved but left open.
             MaterialSetter.Set(buildingSpecificaton.wallMaterialName);
             FileSaver fileSaver = new FileSaver();
             fileSaver.Save();
             DocumentCloser documentCloser = new DocumentCloser();
+            documentCloser.CloseActiveDocument();
         }
 
         private void CreateAssemblyDraw(BuildingSpecificaton buildingSpecificaton)

@@ -31,7 +31,7 @@ namespace Inventor
         public FileManager FileManager { get; } = new FileManager();
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
         public TransientObjects TransientObjects { get; } = new TransientObjects();
-        public object[] Environments { get; } = new object[0];
+        public OneBasedList<object> Environments { get; } = new OneBasedList<object>();
 
         /// <summary>The newest open document.</summary>
         public _Document ActiveDocument => Documents.LastOrDefault();

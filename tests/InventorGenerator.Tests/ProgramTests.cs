@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using InventorGenerator.Inv;
+using InventorGenerator.Inv.Creators;
 using Xunit;
 
 // The program keeps its Inventor session in static fields and the tests move the working folder.
@@ -144,6 +146,18 @@ namespace InventorGenerator.Tests
       Assert.Equal(new[] { 25.0, 282, 564 }, walls.Select(wall => wall.box[1]).Distinct().OrderBy(y => y));
       Assert.Equal(14, walls.Count(wall => wall.box[1] == 25));
       Assert.Equal(new[] { 245.0, 527, 809 }, walls.Select(wall => wall.box[4]).Distinct().OrderBy(y => y));
+    }
+
+    [Fact]
+    public void OutsideWallsOfAnotherQuadrantSpanOneBayOnEverySide()
+    {
+      new InventorHandler(true);
+      new OutsideWallsCreator().Create(2, 1, 1, new BuildingSpecificaton { size = 2, pillarWidth = 30, subsequenceThinkness = 25, wallWidth = 10 });
+      var boxes = new InventorHandler().GetPartComponentDefinition().SurfaceBodies
+        .Select(body => body.RangeBox.ToString().Split(' ').Select(n => double.Parse(n, CultureInfo.InvariantCulture)).ToArray());
+
+      Assert.Equal(8, boxes.Count());
+      Assert.All(boxes, box => Assert.Equal(new[] { 10.0, 300 }, new[] { box[3] - box[0], box[5] - box[2] }.OrderBy(side => side)));
     }
   }
 }

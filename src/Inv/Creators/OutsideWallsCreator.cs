@@ -39,7 +39,7 @@ namespace InventorGenerator.Inv.Creators
                       startXByQuadrant + pillarWidth + (i * (BuildingConst.PILLAR_DISTANCE + pillarWidth)),
                       startYByQuadrant,
                       height,
-                      (startXByQuadrant + xQuadrant) + pillarWidth + BuildingConst.PILLAR_DISTANCE + (i * (BuildingConst.PILLAR_DISTANCE + pillarWidth)),
+                      startXByQuadrant + pillarWidth + BuildingConst.PILLAR_DISTANCE + (i * (BuildingConst.PILLAR_DISTANCE + pillarWidth)),
                       startYByQuadrant + wallWidth,
                       wallHeight
                     );

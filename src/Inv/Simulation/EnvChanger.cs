@@ -12,7 +12,7 @@ namespace InventorGenerator.Inv.Simulation
             var doc = (PartDocument)inventorHandler.GetActiveDocument();
             var env = doc.EnvironmentManager;
             var app = inventorHandler.GetThisApplication();
-            var environment = app.Environments[0];
+            var environment = app.Environments[1];
         }    
     }
 }
