@@ -20,7 +20,7 @@ namespace InventorGenerator.Inv
             // origin.
             transformMatrix.SetToRotation(0, tg.CreateVector(0, 0, 0), tg.CreatePoint(0, 0, 0));
 
-            _ = componentDefinition.Occurrences.Add(fileDir, transformMatrix);
+            componentDefinition.Occurrences.Add(fileDir, transformMatrix);
         }
     }
 }

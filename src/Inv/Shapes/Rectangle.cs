@@ -34,7 +34,7 @@ namespace InventorGenerator.Inv.Shapes
 
             ExtrudeDefinition _ExtrudeDefinition = _PartComponentDefinition.Features.ExtrudeFeatures.CreateExtrudeDefinition(_Profile, _PartFeatureOperationEnum);
             _ExtrudeDefinition.SetDistanceExtent(height, PartFeatureExtentDirectionEnum.kPositiveExtentDirection);
-            _ = _PartComponentDefinition.Features.ExtrudeFeatures.Add(_ExtrudeDefinition);
+            _PartComponentDefinition.Features.ExtrudeFeatures.Add(_ExtrudeDefinition);
             // The extrusion always starts on the sketch plane, so elevation is set by moving the
             // body afterward.
             Move(startPointZ);
@@ -71,8 +71,8 @@ namespace InventorGenerator.Inv.Shapes
             /// Add move feature.
             MoveDefinition _MoveDefinition = _PartComponentDefinition.Features.MoveFeatures.CreateMoveDefinition(objectCollection);
             var bounding = sfcBodies[1].RangeBox;
-            _ = _MoveDefinition.AddMoveAlongRay(_PartComponentDefinition.WorkAxes[2], true, distance);
-            _ = _PartComponentDefinition.Features.MoveFeatures.Add(_MoveDefinition);
+            _MoveDefinition.AddMoveAlongRay(_PartComponentDefinition.WorkAxes[2], true, distance);
+            _PartComponentDefinition.Features.MoveFeatures.Add(_MoveDefinition);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace InventorGenerator.Inv.Shapes
 
                 ObjectCollection objectCollection = inventorHandler.GetTransientObjects().CreateObjectCollection(System.Type.Missing);
                 objectCollection.Add(_SurfaceBody2);
-                _ = _PartComponentDefinition.Features.CombineFeatures.Add(_SurfaceBody3, objectCollection, PartFeatureOperationEnum.kJoinOperation);
+                _PartComponentDefinition.Features.CombineFeatures.Add(_SurfaceBody3, objectCollection, PartFeatureOperationEnum.kJoinOperation);
             }
         }
     }
