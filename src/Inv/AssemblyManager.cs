@@ -12,7 +12,7 @@ namespace InventorGenerator.Inv
             Application thisApplication = inventorHandler.GetThisApplication();
 
             // Throws an invalid cast unless the active document is an assembly.
-            AssemblyComponentDefinition componentDefinition = (AssemblyComponentDefinition)((AssemblyDocument)thisApplication.ActiveDocument).ComponentDefinition;
+            AssemblyComponentDefinition componentDefinition = ((AssemblyDocument)thisApplication.ActiveDocument).ComponentDefinition;
 
             TransientGeometry tg = thisApplication.TransientGeometry;
             Matrix transformMatrix = tg.CreateMatrix();

@@ -73,9 +73,8 @@ namespace InventorGenerator.Inv
         private void SetupProperties(DocumentTypeEnum newDocumentType)
         {
             // Connect to a running instance of Inventor.
-            Inventor.Application invApp = default(Inventor.Application);
             // Needs a running Inventor instance; without one this call throws a COM exception.
-            invApp = (Inventor.Application)Marshal.GetActiveObject("Inventor.Application");
+            Inventor.Application invApp = (Inventor.Application)Marshal.GetActiveObject("Inventor.Application");
             ThisApplication = invApp;
 
             if (newDocumentType == DocumentTypeEnum.kPartDocumentObject)
