@@ -62,20 +62,6 @@ namespace Inventor
     {
         internal List<Box> Boxes = new List<Box>(), CutOuts = new List<Box>();
 
-        public Box RangeBox
-        {
-            get
-            {
-                Box range = new Box();
-                for (int axis = 0; axis < 3; axis++)
-                {
-                    range.Min[axis] = Boxes.Min(b => b.Min[axis]);
-                    range.Max[axis] = Boxes.Max(b => b.Max[axis]);
-                }
-                return range;
-            }
-        }
-
         public override string ToString() => "body " + string.Join(" ", Boxes) + string.Concat(CutOuts.Select(c => " cut " + c));
     }
 

@@ -154,7 +154,7 @@ namespace InventorGenerator.Tests
       new InventorHandler(true);
       new OutsideWallsCreator().Create(2, 1, 1, new BuildingSpecificaton { size = 2, pillarWidth = 30, subsequenceThinkness = 25, wallWidth = 10 });
       var boxes = new InventorHandler().GetPartComponentDefinition().SurfaceBodies
-        .Select(body => body.RangeBox.ToString().Split(' ').Select(n => double.Parse(n, CultureInfo.InvariantCulture)).ToArray());
+        .Select(body => body.ToString().Split(' ').Skip(1).Select(n => double.Parse(n, CultureInfo.InvariantCulture)).ToArray());
 
       Assert.Equal(8, boxes.Count());
       Assert.All(boxes, box => Assert.Equal(new[] { 10.0, 300 }, new[] { box[3] - box[0], box[5] - box[2] }.OrderBy(side => side)));

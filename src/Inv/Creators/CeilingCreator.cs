@@ -84,7 +84,6 @@ namespace InventorGenerator.Inv.Creators
                 for(var y=0; y<=size; y++) {
                     int pillarHeight = BuildingConst.PILLAR_HEIGHT;
                     int ceilingThikness = BuildingConst.CEILING_THIKNESS;
-                    int floors = buildingSpecificaton.floors;
 
                     Square square = new Square();
                     square.Create(

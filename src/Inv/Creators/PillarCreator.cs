@@ -19,7 +19,6 @@ namespace InventorGenerator.Inv.Creators
     {
       int pillarHeight = BuildingConst.PILLAR_HEIGHT;
       int ceilingThikness = BuildingConst.CEILING_THIKNESS;
-      int floors = buildingSpecification.floors;
 
       Square square = new Square();
       // Height covers all floors minus the top slab: floors 2 gives (270+12)*2 - 12 = 552, where

@@ -41,11 +41,6 @@ namespace InventorGenerator.Inv.Creators
         square.Create(shift, shift, height, width, BuildingConst.CEILING_THIKNESS, true);
 
       }
-
-      InventorHandler inventorHandler = new InventorHandler();
-      SurfaceBodies sfcBodies = inventorHandler.GetPartComponentDefinition().SurfaceBodies;
-      // The newest body is the roof; this reference is not used further.
-      SurfaceBody roofSurfaceBody = sfcBodies[sfcBodies.Count];
     }
   }
 }

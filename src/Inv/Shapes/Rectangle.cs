@@ -70,7 +70,6 @@ namespace InventorGenerator.Inv.Shapes
 
             /// Add move feature.
             MoveDefinition _MoveDefinition = _PartComponentDefinition.Features.MoveFeatures.CreateMoveDefinition(objectCollection);
-            var bounding = sfcBodies[1].RangeBox;
             _MoveDefinition.AddMoveAlongRay(_PartComponentDefinition.WorkAxes[2], true, distance);
             _PartComponentDefinition.Features.MoveFeatures.Add(_MoveDefinition);
         }
