@@ -110,12 +110,12 @@ namespace InventorGenerator.Inv.Creators
 
             SurfaceBodies sfcBodies = _PartComponentDefinition.SurfaceBodies;
             var bodiesCount = sfcBodies.Count;
-            SurfaceBody _SurfaceBody2 = sfcBodies[bodiesCount];
+            SurfaceBody pillarSurfaceBody = sfcBodies[bodiesCount];
         
             /// Cut and remove
 
             ObjectCollection objectCollection = inventorHandler.GetTransientObjects().CreateObjectCollection(System.Type.Missing);
-            objectCollection.Add(_SurfaceBody2);
+            objectCollection.Add(pillarSurfaceBody);
             
             _PartComponentDefinition.Features.CombineFeatures.Add(
                 ceilingSurfaceBody, 

@@ -58,7 +58,7 @@ namespace InventorGenerator.Inv.Shapes
             var bodiesCount = sfcBodies.Count;
             // Indexes before the count check, so an empty collection fails here rather than at the
             // throw below.
-            SurfaceBody _SurfaceBodyALL = sfcBodies[bodiesCount];
+            SurfaceBody newestSurfaceBody = sfcBodies[bodiesCount];
 
             if (bodiesCount == 0)
             {
@@ -66,7 +66,7 @@ namespace InventorGenerator.Inv.Shapes
             }
 
             ObjectCollection objectCollection = inventorHandler.GetTransientObjects().CreateObjectCollection(System.Type.Missing);
-            objectCollection.Add(_SurfaceBodyALL);
+            objectCollection.Add(newestSurfaceBody);
 
             /// Add move feature.
             MoveDefinition _MoveDefinition = _PartComponentDefinition.Features.MoveFeatures.CreateMoveDefinition(objectCollection);
@@ -88,12 +88,12 @@ namespace InventorGenerator.Inv.Shapes
 
             if (bodiesCount > 1)
             {
-                SurfaceBody _SurfaceBody2 = sfcBodies[bodiesCount];
-                SurfaceBody _SurfaceBody3 = sfcBodies[bodiesCount - 1];
+                SurfaceBody newestSurfaceBody = sfcBodies[bodiesCount];
+                SurfaceBody previousSurfaceBody = sfcBodies[bodiesCount - 1];
 
                 ObjectCollection objectCollection = inventorHandler.GetTransientObjects().CreateObjectCollection(System.Type.Missing);
-                objectCollection.Add(_SurfaceBody2);
-                _PartComponentDefinition.Features.CombineFeatures.Add(_SurfaceBody3, objectCollection, PartFeatureOperationEnum.kJoinOperation);
+                objectCollection.Add(newestSurfaceBody);
+                _PartComponentDefinition.Features.CombineFeatures.Add(previousSurfaceBody, objectCollection, PartFeatureOperationEnum.kJoinOperation);
             }
         }
     }
