@@ -14,7 +14,7 @@ namespace InventorGenerator
         public string baseMaterialName;
         public int wallWidth;
         /// <summary>
-        /// Neither of these two is read by any shown creator.
+        /// Neither of these two is read by any creator.
         /// </summary>
         public int innerWallsCenterPoint;
         public int innerWallsLength;
